@@ -231,7 +231,7 @@ namespace DiskUsageAnalyser
             mnuFilterCustom.Name = "mnuFilterCustom";
             mnuFilterCustom.Size = new System.Drawing.Size(100, 23);
             mnuFilterCustom.Text = "*.*";
-            mnuFilterCustom.KeyPress += ToolStripTextBox1KeyPress;
+            mnuFilterCustom.KeyUp += ToolStripTextBox1KeyUp;
             // 
             // FilterButton
             // 
@@ -506,6 +506,7 @@ namespace DiskUsageAnalyser
             // 
             FavouritesButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             FavouritesButton.DropDown = FavouriteButtonMenuStrip;
+            FavouritesButton.DropDownOpening += FavouritesButtonDropDownOpening;
             FavouritesButton.Image = (System.Drawing.Image)resources.GetObject("FavouritesButton.Image");
             FavouritesButton.ImageTransparentColor = System.Drawing.Color.White;
             FavouritesButton.Margin = new System.Windows.Forms.Padding(10, 1, 10, 2);
@@ -836,7 +837,7 @@ namespace DiskUsageAnalyser
             toolStripTextBox1.Name = "toolStripTextBox1";
             toolStripTextBox1.Size = new System.Drawing.Size(100, 23);
             toolStripTextBox1.Text = "*.*";
-            toolStripTextBox1.KeyPress += ToolStripTextBox1KeyPress;
+            toolStripTextBox1.KeyUp += ToolStripTextBox1KeyUp;
             // 
             // MainForm
             // 

@@ -184,8 +184,9 @@ namespace DiskUsageAnalyser {
 			int intDir = path.IndexOf(Path.DirectorySeparatorChar);
 			// Walks the path one level at a time, selecting each node in turn. Selecting a node
 			// loads its children into the tree, so the next level's node exists before it is
-			// searched for. For "C:\a\b\" the prefixes tried are "C:\", "C:\a\" and "C:\a\b\".
-			while (intDir > 0) {
+			// searched for. For "C:\a\b\" the prefixes tried are "C:\", "C:\a\" and "C:\a\b\"; for
+			// "/a/" they are "/" and "/a/", since there the first separator is at index 0.
+			while (intDir >= 0) {
 				string dir = path.Substring(0, intDir + 1);
 				TreeNode tn = FindNode(dir, treeView1);
 				if (tn != null) treeView1.SelectedNode = tn;
@@ -878,9 +879,10 @@ namespace DiskUsageAnalyser {
 			this.DoPopulateFolder();
 		}
 		#endregion
-		#region ToolStripTextBox1KeyPress
-		void ToolStripTextBox1KeyPress(object sender, KeyPressEventArgs e) {
-			if (e.KeyChar == '\r') {
+		#region ToolStripTextBox1KeyUp
+		void ToolStripTextBox1KeyUp(object sender, KeyEventArgs e) {
+			// KeyUp, not KeyPress: under Mono, Enter closes the drop-down and raises no KeyPress.
+			if (e.KeyCode == Keys.Enter) {
 				this.ResetMenuItems(sender);
 				this.CustomFilterMask = mnuFilterCustom.Text;
 				// An empty mask goes back to "*.*" so GetFiles still gets a pattern.
@@ -901,7 +903,7 @@ namespace DiskUsageAnalyser {
 		#endregion
 		#region ReadMeToolStripMenuItemClick
 		void ReadMeToolStripMenuItemClick(object sender, EventArgs e) {
-			Reports.ShellExecute(Path.GetDirectoryName(Application.ExecutablePath) + @"\readme.txt");
+			Reports.ShellExecute(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "readme.txt"));
 		}
 		#endregion
 		#region TextBox1KeyPress
@@ -999,8 +1001,11 @@ namespace DiskUsageAnalyser {
 					// item a quarter of the parent's size gets a 25 pixel bar.
 					int size = (int)(val * width / max);
 					// The bar is skipped for a zero width, which would make the gradient brush
-					// throw. A bar-less cell returns without drawing its text.
-					if (size == 0) return;
+					// throw. A bar-less cell still draws its text.
+					if (size == 0) {
+						e.DrawText();
+						return;
+					}
 					int height = e.SubItem.Bounds.Height;
 					// Assumes Types.colours holds at least ten entries.
 					int j = e.ItemIndex % 10;

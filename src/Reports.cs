@@ -59,10 +59,9 @@ namespace DiskUsageAnalyser
             for (int j = 0; j < data.GetLength(1); j++)
             {
                 // Alignment is decided by the first data row only: a column whose first value
-                // starts with a digit is right-aligned for every row. This throws when the list
-                // view has no items, since data[1, j] does not exist, and also when that first
-                // value is null or empty.
-                if (System.Char.IsDigit(data[1, j], 0))
+                // starts with a digit is right-aligned for every row. With no items, or an empty
+                // first value, the column is left-aligned.
+                if (IsNumericColumn(data, j))
                 {
                     columnTitle += "<td align=\"right\" width=\"" + width.ToString() + "%\">" + WebUtility.HtmlEncode(data[0, j]) + "</td>";
                 }
@@ -78,7 +77,7 @@ namespace DiskUsageAnalyser
                 string rowData = "<tr>";
                 for (int k = 0; k < data.GetLength(1); k++)
                 {
-                    if (System.Char.IsDigit(data[1, k], 0))
+                    if (IsNumericColumn(data, k))
                     {
                         rowData += "<td align=\"right\">" + WebUtility.HtmlEncode(data[j, k]) + "</td>";
                     }
@@ -137,10 +136,10 @@ namespace DiskUsageAnalyser
         public static void TextReport(string title, ListView listView)
         {
             string[,] data = GetDataFromListView(listView);
-            // data.Length counts cells, rows times columns, not rows, so the array usually has
-            // more lines than are filled. WriteAllLines writes the unfilled null entries as empty
-            // lines.
-            string[] file = new string[data.Length + 6];
+            // Seven fixed lines (the title, a blank line, the column headings, a blank line, a
+            // blank line before the footer and the two footer lines) and one line per item. The
+            // rows of data count the headings too, so its row count plus six is exact.
+            string[] file = new string[data.GetLength(0) + 6];
             // Each column is as wide as its longest cell plus 4 spaces. For example, a longest
             // value of "12.5 MB" (7 characters) gives a width of 11.
             int[] width = new int[data.GetLength(1)];
@@ -161,7 +160,7 @@ namespace DiskUsageAnalyser
             for (int j = 0; j < data.GetLength(1); j++)
             {
                 string s = data[0, j];
-                if (System.Char.IsDigit(data[1, j], 0))
+                if (IsNumericColumn(data, j))
                 {
                     // Numeric columns are right-aligned with one trailing space, so the total
                     // width still matches the column width.
@@ -182,8 +181,8 @@ namespace DiskUsageAnalyser
                 for (int k = 0; k < data.GetLength(1); k++)
                 {
                     string s = data[j, k];
-                    // Here the check is per cell and guards empty strings, unlike the header,
-                    // which tests only the first data row.
+                    // Here the check is per cell, unlike the header, which tests only the first data
+                    // row.
                     if ((s.Length > 0) && System.Char.IsDigit(s, 0))
                     {
                         s = s.PadLeft(width[k] - 1) + " ";
@@ -227,7 +226,7 @@ namespace DiskUsageAnalyser
             // covers everything.
             string[] file = new string[data.GetLength(0) + 4];
             file[0] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>";
-            file[1] = "<report date=\"" + DateTime.Now.ToString() + "\" product=\">Disk Analyser (Dot Net) v" + Application.ProductVersion + "\" copyright=\"Copyright 2011 Sample Author\">";
+            file[1] = "<report date=\"" + DateTime.Now.ToString() + "\" product=\"Disk Analyser (Dot Net) v" + Application.ProductVersion + "\" copyright=\"Copyright 2011 Sample Author\">";
             file[2] = "<folder name=\"" + XmlChar(title) + "\">";
             int i = 3;
             for (int j = 1; j < data.GetLength(0); j++)
@@ -248,6 +247,13 @@ namespace DiskUsageAnalyser
             string filename = Path.GetTempFileName().Replace(".tmp", ".xml");
             File.WriteAllLines(filename, file);
             ShellExecute(filename);
+        }
+
+        private static bool IsNumericColumn(string[,] data, int column)
+        {
+            // A column is numeric when its first data row starts with a digit. Guarded as the
+            // row loop of TextReport is, for an empty list and an empty first value.
+            return (data.GetLength(0) > 1) && !string.IsNullOrEmpty(data[1, column]) && System.Char.IsDigit(data[1, column], 0);
         }
 
         private static string[,] GetDataFromListView(ListView listView)
@@ -280,6 +286,13 @@ namespace DiskUsageAnalyser
                 ProcessStartInfo info = new ProcessStartInfo("rundll32.exe");
                 info.UseShellExecute = true;
                 info.FileName = args;
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    // Mono cannot shell-execute a document here, so the desktop's opener is
+                    // started with the file instead.
+                    info = new ProcessStartInfo("xdg-open", "\"" + args + "\"");
+                    info.UseShellExecute = false;
+                }
                 p.StartInfo = info;
                 p.Start();
                 p.Close();

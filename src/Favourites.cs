@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+
+namespace DiskUsageAnalyser {
+	/// <summary>
+	/// The favourite folders, kept one a line in a text file in the user's application data
+	/// folder.
+	/// </summary>
+	public class Favourites {
+		readonly string fileName = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DiskUsageAnalyser"), "favourites.txt");
+		readonly List<string> folders = new List<string>();
+		readonly List<ToolStripItem> items = new List<ToolStripItem>();
+
+		public Favourites() {
+			if (File.Exists(fileName)) folders.AddRange(File.ReadAllLines(fileName));
+		}
+
+		#region Add
+		/// <summary>
+		/// Keeps a folder, once, and saves the list.
+		/// </summary>
+		public void Add(string path) {
+			if (folders.Contains(path)) return;
+			folders.Add(path);
+			Directory.CreateDirectory(Path.GetDirectoryName(fileName));
+			File.WriteAllLines(fileName, folders.ToArray());
+		}
+		#endregion
+		#region InitMenu
+		/// <summary>
+		/// Puts the favourites above the menu's separator, each with its path in ToolTipText,
+		/// replacing those put there before; clicking one calls handler.
+		/// </summary>
+		public void InitMenu(ToolStrip menu, EventHandler handler) {
+			foreach (ToolStripItem item in items) menu.Items.Remove(item);
+			items.Clear();
+			int index = menu.Items.IndexOf(FileFilters.Separator(menu));
+			foreach (string folder in folders) {
+				ToolStripMenuItem item = new ToolStripMenuItem(folder, null, handler) { ToolTipText = folder };
+				items.Add(item);
+				menu.Items.Insert(index++, item);
+			}
+		}
+		#endregion
+	}
+}
