@@ -656,9 +656,10 @@ namespace DiskUsageAnalyser {
 		private void ResetMenuItems(object sender) {
 			if (sender is ToolStripMenuItem) {
 				// Unchecks every sibling so only one view or filter item stays checked. The
-				// recursion then does the same for the parent menu item.
+				// recursion then does the same for the parent menu item. An item that checks
+				// itself on click, such as Charts, keeps its own state.
 				foreach (object it in ((ToolStripMenuItem)sender).Owner.Items) {
-					if (it is ToolStripMenuItem) ((ToolStripMenuItem)it).Checked = false;
+					if (it is ToolStripMenuItem && !((ToolStripMenuItem)it).CheckOnClick) ((ToolStripMenuItem)it).Checked = false;
 				}
 				((ToolStripMenuItem)sender).Checked = true;
 				if (((ToolStripMenuItem)sender).OwnerItem is ToolStripMenuItem) 
