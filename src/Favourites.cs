@@ -11,7 +11,6 @@ namespace DiskUsageAnalyser {
 	public class Favourites {
 		readonly string fileName = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DiskUsageAnalyser"), "favourites.txt");
 		readonly List<string> folders = new List<string>();
-		readonly List<ToolStripItem> items = new List<ToolStripItem>();
 
 		public Favourites() {
 			if (File.Exists(fileName)) folders.AddRange(File.ReadAllLines(fileName));
@@ -31,16 +30,13 @@ namespace DiskUsageAnalyser {
 		#region InitMenu
 		/// <summary>
 		/// Puts the favourites above the menu's separator, each with its path in ToolTipText,
-		/// replacing those put there before; clicking one calls handler.
+		/// in place of those above it before; clicking one calls handler.
 		/// </summary>
 		public void InitMenu(ToolStrip menu, EventHandler handler) {
-			foreach (ToolStripItem item in items) menu.Items.Remove(item);
-			items.Clear();
-			int index = menu.Items.IndexOf(FileFilters.Separator(menu));
-			foreach (string folder in folders) {
-				ToolStripMenuItem item = new ToolStripMenuItem(folder, null, handler) { ToolTipText = folder };
-				items.Add(item);
-				menu.Items.Insert(index++, item);
+			ToolStripItem separator = FileFilters.Separator(menu);
+			while (menu.Items.IndexOf(separator) > 0) menu.Items.RemoveAt(0);
+			for (int i = 0; i < folders.Count; i++) {
+				menu.Items.Insert(i, new ToolStripMenuItem(folders[i], null, handler) { ToolTipText = folders[i] });
 			}
 		}
 		#endregion
