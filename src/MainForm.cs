@@ -623,7 +623,7 @@ namespace DiskUsageAnalyser {
 				objects = new object[1];
 				objects[0] = ((NodeInfo)treeView1.SelectedNode.Tag).Data;
 			}
-			if (objects != null) ctxMnu.ShowContextMenu(objects, this.PointToScreen(new Point(e.X, e.Y)));
+			if (objects != null) ctxMnu.ShowContextMenu(objects, ((Control)sender).PointToScreen(new Point(e.X, e.Y)));
 		}
 		#endregion
 		#region BackButtonClick
