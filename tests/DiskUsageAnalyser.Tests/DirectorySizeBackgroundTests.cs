@@ -16,18 +16,19 @@ namespace DiskUsageAnalyser.Tests {
 	public class DirectorySizeBackgroundTests {
 		#region Run
 		/// <summary>
-		/// Runs the worker on folder as the form does, keeping its reports, until it ends.
+		/// Runs the worker on folder as the form does, keeping its reports, until it ends; with
+		/// cancel, it is cancelled as soon as it starts.
 		/// </summary>
-		static RunWorkerCompletedEventArgs Run(string folder, string mask, string user, List<ProgressChangedEventArgs> reports, bool cancelOnFirstReport = false) {
+		static RunWorkerCompletedEventArgs Run(string folder, string mask, string user, List<ProgressChangedEventArgs> reports, bool cancel = false) {
 			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			DirectorySizeBackground worker = new DirectorySizeBackground() { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
 			RunWorkerCompletedEventArgs completed = null;
 			worker.ProgressChanged += (sender, e) => {
 				reports.Add(e);
-				if (cancelOnFirstReport) worker.CancelAsync();
-			};
+				};
 			worker.RunWorkerCompleted += (sender, e) => completed = e;
 			worker.RunWorkerAsync(new DirectorySizeArguments() { Directory = new DirectoryInfo(folder), FilterMask = mask, UserFilter = user });
+			if (cancel) worker.CancelAsync();
 			Stopwatch watch = Stopwatch.StartNew();
 			while (completed == null && watch.ElapsedMilliseconds < 30000) {
 				Application.DoEvents();
@@ -94,11 +95,12 @@ namespace DiskUsageAnalyser.Tests {
 		[Fact]
 		public void CancelStopsTheWorkerWithoutResult() {
 			using (TestFolder folder = new TestFolder()) {
-				for (int i = 0; i < 200; i++) folder.File("sub" + i + "/file.bin", 10);
+				for (int i = 0; i < 2000; i++) folder.Folder("sub" + (i % 40) + "/" + i);
 				List<ProgressChangedEventArgs> reports = new List<ProgressChangedEventArgs>();
 				RunWorkerCompletedEventArgs completed = Run(folder.Root, "*.*", null, reports, true);
 				Assert.True(completed.Cancelled);
-				Assert.True(reports.Count < 400);
+				// The worker may finish a folder or two before it sees the cancel, never all forty.
+				Assert.True(reports.Count(report => ((DirectorySizeArguments)report.UserState).Size >= 0) < 40);
 			}
 		}
 		#endregion
