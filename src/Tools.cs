@@ -31,13 +31,11 @@ namespace DiskUsageAnalyser {
 		/// The account name of the owner of a file or folder.
 		/// </summary>
 		public static string GetFileOwner(string path) {
-			try {
-				if (Directory.Exists(path)) return Directory.GetAccessControl(path).GetOwner(typeof(NTAccount)).ToString();
-				return File.GetAccessControl(path).GetOwner(typeof(NTAccount)).ToString();
-			} catch (PlatformNotSupportedException) {
-				// No access control lists here: the Unix owner instead.
-				return UnixFileSystemInfo.GetFileSystemEntry(path).OwnerUser.UserName;
-			}
+			// Off Windows there are no access control lists (Mono throws
+			// PlatformNotSupportedException for them): the Unix owner instead.
+			if (Environment.OSVersion.Platform == PlatformID.Unix) return UnixFileSystemInfo.GetFileSystemEntry(path).OwnerUser.UserName;
+			if (Directory.Exists(path)) return Directory.GetAccessControl(path).GetOwner(typeof(NTAccount)).ToString();
+			return File.GetAccessControl(path).GetOwner(typeof(NTAccount)).ToString();
 		}
 		#endregion
 		#region GetWorkgroup
