@@ -61,6 +61,21 @@ namespace DiskUsageAnalyser.Tests {
 				Assert.Empty(driver.Dialogs);
 			}
 		}
+
+		[Fact]
+		public void AnotherFolderChosenMidScanShowsOnlyItsOwnFigures() {
+			using (TestFolder first = new TestFolder())
+			using (TestFolder second = new TestFolder())
+			using (FormDriver driver = new FormDriver()) {
+				for (int i = 0; i < 2000; i++) first.File("sub" + (i % 40) + "/" + i + "/file.bin", 10);
+				second.File("sub0/only.bin", 2048);
+				driver.Call("GotoFolder", first.Root);
+				driver.Browse(second.Root);
+				Assert.Equal(new[] { "sub0" }, driver.RowNames());
+				Assert.Equal(new[] { "2 KB", "Folder", "1", "0" }, driver.Row("sub0").SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Take(4).Select(s => s.Text));
+				Assert.Equal(new[] { "1", "1" }, new[] { 7, 8 }.Select(driver.Label));
+			}
+		}
 		#endregion
 		#region GoToTypedPath
 		[Fact]
