@@ -275,7 +275,7 @@ namespace DiskUsageAnalyser {
 			if (items.Length > 0) {
 				// Executables and libraries each carry their own icon, so they are keyed by full
 				// path. Every other file type shares one icon keyed by its extension.
-				if ((file.Extension == ".exe") || (file.Extension == ".dll")) {
+				if (string.Equals(file.Extension, ".exe", StringComparison.OrdinalIgnoreCase) || string.Equals(file.Extension, ".dll", StringComparison.OrdinalIgnoreCase)) {
 					//Add an exclusive entry to the widespread icon array 
 					LargeImages.Images.Add(file.FullName, icon);
 					MediumImages.Images.Add(file.FullName, icon);
@@ -447,7 +447,9 @@ namespace DiskUsageAnalyser {
 					MyIconThread.WorkerSupportsCancellation = true;
 					MyIconThread.ProgressChanged += new ProgressChangedEventHandler(IconBackgroundProgressChanged);
 					MyIconThread.RunWorkerAsync(dir);
-				} catch { }
+				} catch (Exception ex) {
+					MessageBox.Show(ex.Message);
+				}
 			}
 		}
 		#endregion
@@ -926,8 +928,10 @@ namespace DiskUsageAnalyser {
 
 				Panel panel = this.splitContainer2.Panel2;
 				Graphics graph = e.Graphics;
-				graph.DrawString("Top objects in " + (treeView1.SelectedNode.Tag as NodeInfo).Name, 
-						 new Font("Tahoma", 8), Brushes.Black, 2, 4);
+				using (Font title = new Font("Tahoma", 8)) {
+					graph.DrawString("Top objects in " + (treeView1.SelectedNode.Tag as NodeInfo).Name, 
+							 title, Brushes.Black, 2, 4);
+				}
 				int rowHeight = 20;
 				int offset = 30;
 				// Bars are scaled against the selected node's size, or against the largest entry
@@ -975,7 +979,8 @@ namespace DiskUsageAnalyser {
 					}
 					graph.DrawRectangle(Pens.Gray, rect);
 					graph.DrawString((kv.Value.Size / 1048576L).ToString() + "MB (" + (kv.Value.Size * 100 / max) + "%)", 
-						             new Font("Tahoma", 8f), Brushes.Black, 200 + 6, offset + 4 + i * rowHeight);
+						             font, Brushes.Black, 200 + 6, offset + 4 + i * rowHeight);
+					font.Dispose();
 					i++;
 					j++;
 					// Cycles through the colour table so any number of bars each get a colour.

@@ -95,11 +95,12 @@ namespace DiskUsageAnalyser
 
             file[i++] = "</body></html>";
 
-            // GetTempFileName creates an empty .tmp file that stays behind; the report is written
-            // next to it under the new extension. Replace acts on every ".tmp" in the path, not
-            // only the ending.
-            string filename = Path.GetTempFileName().Replace(".tmp", ".html");
+            // GetTempFileName creates an empty .tmp file to reserve the name; the report is
+            // written next to it under the new extension, then the .tmp file is removed.
+            string tempname = Path.GetTempFileName();
+            string filename = Path.ChangeExtension(tempname, ".html");
             File.WriteAllLines(filename, file);
+            File.Delete(tempname);
             ShellExecute(filename);
         }
 
@@ -123,8 +124,10 @@ namespace DiskUsageAnalyser
                     }
                 }
             }
-            string filename = Path.GetTempFileName().Replace(".tmp", ".csv");
+            string tempname = Path.GetTempFileName();
+            string filename = Path.ChangeExtension(tempname, ".csv");
             File.WriteAllLines(filename, file);
+            File.Delete(tempname);
             ShellExecute(filename);
         }
 
@@ -198,8 +201,10 @@ namespace DiskUsageAnalyser
             i += 2;
             file[i++] = "Created by: Disk Analyser (Dot Net) v" + Application.ProductVersion.ToString();
             file[i++] = "Copyright 2011 Sample Author";
-            string filename = Path.GetTempFileName().Replace(".tmp", ".txt");
+            string tempname = Path.GetTempFileName();
+            string filename = Path.ChangeExtension(tempname, ".txt");
             File.WriteAllLines(filename, file);
+            File.Delete(tempname);
             ShellExecute(filename);
         }
 
@@ -244,8 +249,10 @@ namespace DiskUsageAnalyser
             }
             file[i++] = "</folder>";
             file[i++] = "</report>";
-            string filename = Path.GetTempFileName().Replace(".tmp", ".xml");
+            string tempname = Path.GetTempFileName();
+            string filename = Path.ChangeExtension(tempname, ".xml");
             File.WriteAllLines(filename, file);
+            File.Delete(tempname);
             ShellExecute(filename);
         }
 
