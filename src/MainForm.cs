@@ -560,7 +560,7 @@ namespace DiskUsageAnalyser {
 			Cursor.Current = Cursors.WaitCursor;
 			try {
 				treeView1.Nodes.Clear();
-				TreeNode tnRoot = (TreeNode)treeView1.Nodes.Add("Computer");
+				TreeNode tnRoot = treeView1.Nodes.Add("Computer");
 				tnRoot.Name = "computer";
 				tnRoot.Tag = new NodeInfo() { Name = "Computer", NodeType = NodeTypes.Computer, Size = 0 };
 				tnRoot.ImageIndex = 1;
@@ -1013,8 +1013,7 @@ namespace DiskUsageAnalyser {
 						return;
 					}
 					int height = e.SubItem.Bounds.Height;
-					// Assumes Types.colours holds at least ten entries.
-					int j = e.ItemIndex % 10;
+					int j = e.ItemIndex % Types.colours.Length;
 					try {
 						using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(left, top, size, height), Types.colours[j], Color.LightGray, 90f, false)) {
 							graph.FillRectangle(brush, left, top, size, height);

@@ -90,7 +90,7 @@ namespace DiskUsageAnalyser
             }
             file[i++] = "</table>";
 
-            file[i++] = "<br><hr><p class=\"date\">Created by Disk Analyser (Dot Net) v" + Application.ProductVersion.ToString();
+            file[i++] = "<br><hr><p class=\"date\">Created by Disk Analyser (Dot Net) v" + Application.ProductVersion;
             file[i++] = "<br><p class=\"date\">Copyright 2011 Sample Author</p>";
 
             file[i++] = "</body></html>";
@@ -199,7 +199,7 @@ namespace DiskUsageAnalyser
             }
             // Skips one line so that there is a blank line before the footer.
             i += 2;
-            file[i++] = "Created by: Disk Analyser (Dot Net) v" + Application.ProductVersion.ToString();
+            file[i++] = "Created by: Disk Analyser (Dot Net) v" + Application.ProductVersion;
             file[i++] = "Copyright 2011 Sample Author";
             string tempname = Path.GetTempFileName();
             string filename = Path.ChangeExtension(tempname, ".txt");
@@ -288,11 +288,9 @@ namespace DiskUsageAnalyser
             if (File.Exists(args))
             {
                 Process p = new Process();
-                // FileName is replaced before Start, so with UseShellExecute the file opens in its
-                // registered default viewer.
-                ProcessStartInfo info = new ProcessStartInfo("rundll32.exe");
+                // With UseShellExecute the file opens in its registered default viewer.
+                ProcessStartInfo info = new ProcessStartInfo(args);
                 info.UseShellExecute = true;
-                info.FileName = args;
                 if (Environment.OSVersion.Platform == PlatformID.Unix)
                 {
                     // Mono cannot shell-execute a document here, so the desktop's opener is
