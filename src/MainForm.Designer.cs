@@ -47,7 +47,7 @@ namespace DiskUsageAnalyser
             mnuFilterCustom = new System.Windows.Forms.ToolStripTextBox();
             FilterButton = new System.Windows.Forms.ToolStripDropDownButton();
             UserButtonMenuStrip = new System.Windows.Forms.ContextMenuStrip(components);
-            allToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
+            toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             mnuFilterUserAll = new System.Windows.Forms.ToolStripMenuItem();
             FilterUserButton = new System.Windows.Forms.ToolStripDropDownButton();
             SmallImages = new System.Windows.Forms.ImageList(components);
@@ -246,15 +246,15 @@ namespace DiskUsageAnalyser
             // 
             // UserButtonMenuStrip
             // 
-            UserButtonMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { allToolStripMenuItem, mnuFilterUserAll });
+            UserButtonMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { toolStripSeparator2, mnuFilterUserAll });
             UserButtonMenuStrip.Name = "UserButtonMenuStrip";
             UserButtonMenuStrip.OwnerItem = FilterUserButton;
             UserButtonMenuStrip.Size = new System.Drawing.Size(89, 32);
             // 
-            // allToolStripMenuItem
+            // toolStripSeparator2
             // 
-            allToolStripMenuItem.Name = "allToolStripMenuItem";
-            allToolStripMenuItem.Size = new System.Drawing.Size(85, 6);
+            toolStripSeparator2.Name = "toolStripSeparator2";
+            toolStripSeparator2.Size = new System.Drawing.Size(85, 6);
             // 
             // mnuFilterUserAll
             // 
@@ -902,7 +902,7 @@ namespace DiskUsageAnalyser
         private System.Windows.Forms.ToolStripTextBox mnuFilterCustom;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
         private System.Windows.Forms.ToolStripTextBox toolStripTextBox1;
-        private System.Windows.Forms.ToolStripSeparator allToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem mnuFilterUserAll;
         private System.Windows.Forms.ToolStripDropDownButton FilterButton;
         private System.Windows.Forms.ContextMenuStrip UserButtonMenuStrip;
