@@ -8,9 +8,9 @@ using Xunit;
 
 namespace DiskUsageAnalyser.Tests {
 	/// <summary>
-	/// One test a job, each through MainForm as the program joins it.
+	/// What the program does, each through MainForm as the program joins it.
 	/// </summary>
-	public class JobTests {
+	public class MainFormTests {
 		#region Start
 		[Fact]
 		public void StartShowsComputerDrivesAndMachine() {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace DiskUsageAnalyser.Tests {
 	/// <summary>
-	/// Job 13: each report of what the list shows, written and handed to the desktop's opener.
+	/// Each report of what the list shows, written and handed to the desktop's opener.
 	/// </summary>
 	public class ReportTests {
 		#region Report
